@@ -152,7 +152,8 @@ namespace PartsTrimOutCS
         {
             Int32 nIndex = GetInfoSelectIndex();
             if (nIndex >= 0){
-                AcroViewSetPageNum(AVDoc, nIndex);
+                PartsData data = (PartsData)AreaInfo.PartsDataList[nIndex];
+                AcroViewSetPageNum(AVDoc, data.Page);
                 AcroViewRedraw(AVDoc);
             }
         }
