@@ -34,12 +34,12 @@ static uint16_t *widen(const char *s)
     return w;
 }
 
-static size_t wlen(const uint16_t *w)
+static uint16_t *wdup(const uint16_t *w)
 {
-    size_t n = 0;
-    while (w[n])
+    size_t n = 1;
+    while (w[n - 1])
         n++;
-    return n;
+    return memcpy(malloc(n * sizeof(uint16_t)), w, n * sizeof(uint16_t));
 }
 
 /* UTF-16 to UTF-8, for the file system */
@@ -95,8 +95,7 @@ static void read_doc(Doc *d)
 Doc *StubOpenDoc(const uint16_t *path)
 {
     Doc *d = calloc(1, sizeof(Doc));
-    size_t n = (wlen(path) + 1) * sizeof(uint16_t);
-    d->wpath = memcpy(malloc(n), path, n);
+    d->wpath = wdup(path);
     to_utf8(path, d->path, sizeof(d->path));
     read_doc(d);
     active = d;
@@ -107,11 +106,7 @@ int StubGetPageNum(Doc *d) { return d->curpage; }
 
 Doc *AcroGetActiveDoc(void) { return active; }
 
-uint16_t *AcroGetPDFPath(Doc *d)
-{
-    size_t n = (wlen(d->wpath) + 1) * sizeof(uint16_t);
-    return memcpy(malloc(n), d->wpath, n);
-}
+uint16_t *AcroGetPDFPath(Doc *d) { return wdup(d->wpath); }
 
 void AcroViewRedraw(Doc *d)
 {
