@@ -312,6 +312,7 @@ namespace PartsTrimOutCS
                 Session.UpdateInfoAll();
                 AcroViewRedrawAll();
             }
+            form.Dispose();
         }
 
         private void updateMenuItem_Click(object sender, EventArgs e)
