@@ -143,7 +143,7 @@ namespace PartsTrimOutCS
             Int32 nIndex = -1;
 
             if (areaDataGridView.SelectedRows.Count > 0){
-                nIndex = (Int32)areaDataGridView.SelectedRows[0].Index;
+                nIndex = areaDataGridView.SelectedRows[0].Index;
             }
             return nIndex;
         }
