@@ -14,7 +14,7 @@ namespace PartsTrimOutCS
             // Read once into a local so the null check and the call use the same session, even if
             // the static field is reassigned in between.
             Session active = Session.gSession;
-            if (active  !=   null) {
+            if (active != null) {
                 active.ShowMainForm(avDoc, hOwner);
             }
         }
@@ -22,7 +22,7 @@ namespace PartsTrimOutCS
         public static void HideMainForm(IntPtr avDoc)
         {
             Session active = Session.gSession;
-            if (active  !=   null) {
+            if (active != null) {
                 active.HideMainForm(avDoc);
             }
         }
@@ -30,7 +30,7 @@ namespace PartsTrimOutCS
         public static void DestoryMainForm(IntPtr avDoc)
         {
             Session active = Session.gSession;
-            if (active  !=   null) {
+            if (active != null) {
                 active.DestoryMainForm(avDoc);
             }
         }
@@ -40,7 +40,7 @@ namespace PartsTrimOutCS
             // Stays false when there is no session.
             bool isShowMainForm = false;
             Session session = Session.gSession;
-            if (session  !=   null) {
+            if (session != null) {
                 isShowMainForm = session.IsShowMainForm(avDoc);
             }
             return isShowMainForm;
@@ -49,7 +49,7 @@ namespace PartsTrimOutCS
         public static void UpdateMainForm(IntPtr avDoc)
         {
             Session active = Session.gSession;
-            if (active  !=   null) {
+            if (active != null) {
                 active.UpdateMainForm(avDoc);
             }
         }
@@ -59,7 +59,7 @@ namespace PartsTrimOutCS
             // Stays -1 when there is no session.
             int selIndex = -1;
             Session active = Session.gSession;
-            if (active  !=   null) {
+            if (active != null) {
                 selIndex = active.GetMainFormSelectIndex(avDoc);
             }
             return selIndex;
